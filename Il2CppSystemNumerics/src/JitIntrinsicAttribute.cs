@@ -16,7 +16,7 @@ public class JitIntrinsicAttribute : Attribute
         System.IntPtr exc = default;
         // The chained constructor only allocates; the native constructor runs here, taking no
         // arguments.
-        var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
         // Native exceptions surface as managed ones.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }

@@ -81,8 +81,7 @@ namespace Il2CppSystem.Buffers
                 var __ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Next_Public_get_ReadOnlySequenceSegment_1_T_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The last segment in a chain has no next segment, so a zero result becomes null.
-                var __result = __ret == System.IntPtr.Zero ? null : new Il2CppSystem.Buffers.ReadOnlySequenceSegment<T>(__ret);
-                return __result;
+                return __ret == System.IntPtr.Zero ? null : new Il2CppSystem.Buffers.ReadOnlySequenceSegment<T>(__ret);
             }
         }
         public unsafe long RunningIndex
@@ -138,8 +137,7 @@ namespace Il2CppSystem.Buffers
                 // A reference field holds a raw object pointer; zero means no next segment and
                 // maps to null rather than a wrapper around a null pointer.
                 var __value = *(System.IntPtr*)__pointer;
-                var __result = __value == System.IntPtr.Zero ? null : new Il2CppSystem.Buffers.ReadOnlySequenceSegment<T>(__value);
-                return __result;
+                return __value == System.IntPtr.Zero ? null : new Il2CppSystem.Buffers.ReadOnlySequenceSegment<T>(__value);
             }
 
             set

@@ -150,9 +150,8 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 System.IntPtr ptr = default;
                 // The native method takes no arguments, so the argument array is null.
-                nint* param = null;
-                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_IDisposable_Dispose_Private_Virtual_Final_New_Void_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_IDisposable_Dispose_Private_Virtual_Final_New_Void_0,
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                 // A native exception raised by Dispose is rethrown here as a managed exception.
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
             }
@@ -162,10 +161,9 @@ namespace Il2CppSystem.Runtime.InteropServices {
             public unsafe bool MoveNext() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 System.IntPtr ptr = default;
-                nint* param = null;
                 var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                     NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
                 // The native call returns the bool boxed, so it is unboxed and dereferenced. A
                 // null return here would make the dereference fault instead of throwing a managed
@@ -179,10 +177,9 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 get {
                     Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     System.IntPtr ptr = default;
-                    nint* param = null;
                     // The element is fetched through the native interface getter, not by reading
                     // __2__current directly.
-                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerator_T__get_Current_Private_Virtual_Final_New_get_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerator_T__get_Current_Private_Virtual_Final_New_get_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                     Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
                     // The flags here match those in Read, because the getter returns an object
                     // pointer rather than a field address.
@@ -195,9 +192,8 @@ namespace Il2CppSystem.Runtime.InteropServices {
             public unsafe void System_Collections_IEnumerator_Reset() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 System.IntPtr ptr = default;
-                nint* param = null;
                 // Any exception raised natively by Reset is rethrown by the next line.
-                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_Reset_Private_Virtual_Final_New_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_Reset_Private_Virtual_Final_New_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
             }
 
@@ -208,8 +204,7 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 get {
                     Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     System.IntPtr ptr = default;
-                    nint* param = null;
-                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_get_Current_Private_Virtual_Final_New_get_Object_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_get_Current_Private_Virtual_Final_New_get_Object_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                     Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
                     // A null native result maps to null, and any other result is wrapped as a
                     // plain Object without any type check.
@@ -222,8 +217,7 @@ namespace Il2CppSystem.Runtime.InteropServices {
             public unsafe Il2CppSystem.Collections.Generic.IEnumerator<T> System_Collections_Generic_IEnumerable_T__GetEnumerator() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 System.IntPtr ptr = default;
-                nint* param = null;
-                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerable_T__GetEnumerator_Private_Virtual_Final_New_IEnumerator_1_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerable_T__GetEnumerator_Private_Virtual_Final_New_IEnumerator_1_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
                 // A null result maps to null. Any other result is wrapped as the generic
                 // IEnumerator<T> for the same T.
@@ -236,10 +230,9 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 System_Collections_IEnumerable_GetEnumerator() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 System.IntPtr ptr = default;
-                nint* param = null;
                 var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                     NativeMethodInfoPtr_System_Collections_IEnumerable_GetEnumerator_Private_Virtual_Final_New_IEnumerator_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)param, ref ptr);
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
                 Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
                 // This works like the generic GetEnumerator but returns the non-generic interface
                 // wrapper.
