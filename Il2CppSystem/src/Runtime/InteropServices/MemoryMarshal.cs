@@ -168,7 +168,7 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 // The native call returns the bool boxed, so it is unboxed and dereferenced. A
                 // null return here would make the dereference fault instead of throwing a managed
                 // exception.
-                return *(bool*)(nint)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(___ret);
+                return *(bool*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(___ret);
             }
 
             // System.Collections.Generic.IEnumerator<T>.Current T
@@ -314,22 +314,22 @@ namespace Il2CppSystem.Runtime.InteropServices {
                     // The address is the native object's address plus the field offset. The setter
                     // writes a raw int at the same address, which changes the iterator's state
                     // directly.
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___1__state));
-                    return *(int*)(void*)ptr;
+                    return *(int*)ptr;
                 }
                 set {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___1__state));
-                    *(int*)(void*)ptr = value;
+                    *(int*)ptr = value;
                 }
             }
 
             public unsafe T __2__current {
                 get {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___2__current));
                     // The field is read in place at the object's address plus the field offset, so
@@ -342,23 +342,23 @@ namespace Il2CppSystem.Runtime.InteropServices {
 
             public unsafe int __l__initialThreadId {
                 get {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___l__initialThreadId));
                     // This is the thread id stored in the native iterator, read as a raw int.
-                    return *(int*)(void*)ptr;
+                    return *(int*)ptr;
                 }
                 set {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___l__initialThreadId));
-                    *(int*)(void*)ptr = value;
+                    *(int*)ptr = value;
                 }
             }
 
             public unsafe ReadOnlyMemory<T> memory {
                 get {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr_memory));
                     // ReadOnlyMemory<T> is a value type stored inline in the native iterator.
@@ -371,7 +371,7 @@ namespace Il2CppSystem.Runtime.InteropServices {
 
             public unsafe ReadOnlyMemory<T> __3__memory {
                 get {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr___3__memory));
                     // This follows the same boxing route as the memory property. This field holds
@@ -383,18 +383,18 @@ namespace Il2CppSystem.Runtime.InteropServices {
 
             public unsafe int _i_5__2 {
                 get {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr__i_5__2));
                     // This is the position counter stored in the native iterator, read and written
                     // as a raw int.
-                    return *(int*)(void*)ptr;
+                    return *(int*)ptr;
                 }
                 set {
-                    var ptr = (nint)((byte*)(nint)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
+                    var ptr = (nint)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                        (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(
                                            NativeFieldInfoPtr__i_5__2));
-                    *(int*)(void*)ptr = value;
+                    *(int*)ptr = value;
                 }
             }
         }
