@@ -10,7 +10,7 @@ namespace Il2CppSystem.Runtime.InteropServices {
         [Il2CppInterop.Common.Attributes.CallerCountAttribute(2)]
         [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 707774, RefRangeEnd = 707776, XrefRangeStart = 707770, XrefRangeEnd = 707774, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public static unsafe Il2CppSystem.Collections.Generic.IEnumerable<T> ToEnumerable<T>(ReadOnlyMemory<T> memory) {
-            nint ptr = default;
+            nint exc = default;
             // The native method takes one argument, the ReadOnlyMemory<T> value. That value is
             // passed as a pointer to its unboxed contents, which matches how value-type arguments
             // are handed to il2cpp_runtime_invoke. Il2CppObjectBaseToPtrNotNull throws before the
@@ -19,10 +19,10 @@ namespace Il2CppSystem.Runtime.InteropServices {
             // The generic method has to be instantiated for this T before it can be invoked. The
             // per-T nested store does this once per closed type, on first use, and the instance
             // argument is zero because the method is static.
-            var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_ToEnumerable_Public_Static_IEnumerable_1_T_ReadOnlyMemory_1_T_0<T>.Pointer, System.IntPtr.Zero, (void**)param, ref ptr);
+            var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_ToEnumerable_Public_Static_IEnumerable_1_T_ReadOnlyMemory_1_T_0<T>.Pointer, System.IntPtr.Zero, (void**)param, ref exc);
             // This must run before ___ret is used, because ___ret is not meaningful when the
             // native side reported an exception.
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
             // A null native result maps to null rather than to a wrapper around a zero pointer.
             return ___ret == System.IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.IEnumerable<T>(___ret);
         }
@@ -30,13 +30,13 @@ namespace Il2CppSystem.Runtime.InteropServices {
         [Il2CppInterop.Common.Attributes.CallerCountAttribute(0)]
         [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 707776, XrefRangeEnd = 707788, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public static unsafe T Read<T>(ReadOnlySpan<byte> source) where T : new() {
-            nint ptr = default;
+            nint exc = default;
             // The span is passed the same way as the memory argument in ToEnumerable, as a pointer
             // to the unboxed value. T must have a public parameterless constructor because of the
             // constraint on this method.
             nint* param = stackalloc nint[1] { Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(source)) };
-            var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Read_Public_Static_T_ReadOnlySpan_1_Byte_0<T>.Pointer, System.IntPtr.Zero, (void**)param, ref ptr);
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+            var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Read_Public_Static_T_ReadOnlySpan_1_Byte_0<T>.Pointer, System.IntPtr.Zero, (void**)param, ref exc);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
             // The result comes back as a native object pointer, and PointerToValueGeneric turns it
             // into T. The flags differ from the ones used by __2__current because this pointer is
             // a returned object rather than the address of an inline field.
@@ -148,23 +148,23 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 // This call exists for its null check. It throws if the wrapper has lost its
                 // native object, before anything else runs.
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                System.IntPtr ptr = default;
+                System.IntPtr exc = default;
                 // The native method takes no arguments, so the argument array is null.
                 Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_IDisposable_Dispose_Private_Virtual_Final_New_Void_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
                 // A native exception raised by Dispose is rethrown here as a managed exception.
-                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
             }
 
             [Il2CppInterop.Common.Attributes.CallerCountAttribute(0)]
             [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 707745, XrefRangeEnd = 707749, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
             public unsafe bool MoveNext() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                System.IntPtr ptr = default;
+                System.IntPtr exc = default;
                 var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                     NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Boolean_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The native call returns the bool boxed, so it is unboxed and dereferenced. A
                 // null return here would make the dereference fault instead of throwing a managed
                 // exception.
@@ -176,11 +176,11 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 [Il2CppInterop.Common.Attributes.CallerCountAttribute(0)]
                 get {
                     Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr = default;
+                    System.IntPtr exc = default;
                     // The element is fetched through the native interface getter, not by reading
                     // __2__current directly.
-                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerator_T__get_Current_Private_Virtual_Final_New_get_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                    Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerator_T__get_Current_Private_Virtual_Final_New_get_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                    Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                     // The flags here match those in Read, because the getter returns an object
                     // pointer rather than a field address.
                     return Il2CppInterop.Runtime.IL2CPP.PointerToValueGeneric<T>(___ret, false, true);
@@ -191,10 +191,10 @@ namespace Il2CppSystem.Runtime.InteropServices {
             [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
             public unsafe void System_Collections_IEnumerator_Reset() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                System.IntPtr ptr = default;
+                System.IntPtr exc = default;
                 // Any exception raised natively by Reset is rethrown by the next line.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_Reset_Private_Virtual_Final_New_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_Reset_Private_Virtual_Final_New_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
             }
 
             // System.Collections.IEnumerator.Current object
@@ -203,9 +203,9 @@ namespace Il2CppSystem.Runtime.InteropServices {
                 [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 707749, XrefRangeEnd = 707750, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
                 get {
                     Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                    System.IntPtr ptr = default;
-                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_get_Current_Private_Virtual_Final_New_get_Object_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                    Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                    System.IntPtr exc = default;
+                    var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_IEnumerator_get_Current_Private_Virtual_Final_New_get_Object_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                    Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                     // A null native result maps to null, and any other result is wrapped as a
                     // plain Object without any type check.
                     return ___ret == System.IntPtr.Zero ? null : new Object(___ret);
@@ -216,9 +216,9 @@ namespace Il2CppSystem.Runtime.InteropServices {
             [Il2CppInterop.Common.Attributes.CachedScanResultsAttribute(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 707750, XrefRangeEnd = 707756, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
             public unsafe Il2CppSystem.Collections.Generic.IEnumerator<T> System_Collections_Generic_IEnumerable_T__GetEnumerator() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                System.IntPtr ptr = default;
-                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerable_T__GetEnumerator_Private_Virtual_Final_New_IEnumerator_1_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                System.IntPtr exc = default;
+                var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_System_Collections_Generic_IEnumerable_T__GetEnumerator_Private_Virtual_Final_New_IEnumerator_1_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // A null result maps to null. Any other result is wrapped as the generic
                 // IEnumerator<T> for the same T.
                 return ___ret == System.IntPtr.Zero ? null : new Il2CppSystem.Collections.Generic.IEnumerator<T>(___ret);
@@ -229,11 +229,11 @@ namespace Il2CppSystem.Runtime.InteropServices {
             public unsafe Il2CppSystem.Collections.IEnumerator
                 System_Collections_IEnumerable_GetEnumerator() {
                 Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                System.IntPtr ptr = default;
+                System.IntPtr exc = default;
                 var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                     NativeMethodInfoPtr_System_Collections_IEnumerable_GetEnumerator_Private_Virtual_Final_New_IEnumerator_0,
-                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
-                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                    Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+                Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
                 // This works like the generic GetEnumerator but returns the non-generic interface
                 // wrapper.
                 return ___ret == System.IntPtr.Zero ? null : new Il2CppSystem.Collections.IEnumerator(___ret);
